@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Web;
 using System.Web.Hosting;
 
@@ -15,8 +16,9 @@ namespace CylaTia.Web.Tests
         #endregion
 
         /// <summary>
-        /// Returns the response body of a GET of a page of the test site.
+        /// Returns the response body of a GET of a page of the test site; one request at a time.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static string Get(string Page, string Query = "")
         {
             if (_Host == null)
