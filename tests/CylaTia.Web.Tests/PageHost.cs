@@ -36,6 +36,9 @@ namespace CylaTia.Web.Tests
             return _Host.Process(Page, Query);
         }
 
+        /// <summary>
+        /// Runs one request inside the site's application domain.
+        /// </summary>
         public string Process(string Page, string Query)
         {
             StringWriter Writer = new StringWriter();
