@@ -18,7 +18,7 @@ namespace CylaTia.Web.UI.WebControls
                 {
                     // Hidden controls are skipped, so an area of only hidden controls counts as
                     // empty.
-                    if ((Control.Visible == true))
+                    if (Control.Visible)
                     {
                         LiteralControl LC = Control as LiteralControl;
                         ContentPlaceHolder CPH = Control as ContentPlaceHolder;
@@ -36,7 +36,7 @@ namespace CylaTia.Web.UI.WebControls
                             // nothing.
                             HasContentReturn = true;
                         }
-                        if (HasContentReturn == true)
+                        if (HasContentReturn)
                             break;
                     }
                 }
